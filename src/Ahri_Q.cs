@@ -37,6 +37,7 @@ public class Ahri_Q : Bullet {
             Player hit = col.GetComponent<Player>();
             
             if(!CheckHitTarget(hit)) {
+                hit_target.Add(hit);
                 if(hit.bBanshee) {
                     hit.Shield_Banshee.SetActive(false);
                     hit.bBanshee = false;

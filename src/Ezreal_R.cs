@@ -19,6 +19,7 @@ public class Ezreal_R : Bullet {
             Player hit = col.GetComponent<Player>();
 
             if (!CheckHitTarget(hit)) {
+                hit_target.Add(hit);
 				if (hit.bBanshee) {
 					hit.Shield_Banshee.SetActive(false);
 					hit.bBanshee = false;

@@ -25,6 +25,7 @@ public class Kennen_R : MonoBehaviour {
     }
     private void OnTriggerExit2D(Collider2D col) {
         if (col.gameObject.layer == p.enemy.gameObject.layer) {
+            col.GetComponent<Player>().nKennen_UltimateStack = 0;
             if (col.GetComponent<Player>().bIllusion) {
 				e_clone = null;
 			}
@@ -33,6 +34,7 @@ public class Kennen_R : MonoBehaviour {
 			}
         }
         else if (col.gameObject.layer == 11) {
+            col.GetComponent<Player>().nKennen_UltimateStack = 0;
             c = null;
         }
     }

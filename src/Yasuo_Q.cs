@@ -1,0 +1,5 @@
+public class Yasuo_Q : Bullet {
+    public void Setting() {
+        speed = 50f;
+    }
+}
