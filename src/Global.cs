@@ -31,6 +31,7 @@ public class Global : MonoBehaviour {
         new[] { Skill(1, 65, 90, 115, 140, 165), Skill(1, 75, 115, 155, 195, 235), Skill(1, 50, 70, 90, 110, 130), Skill(1, 70, 140, 210) },
     };
 
+    // 효과음 0~75 (빈 클립)
     public static AudioClip[] SFX = Enumerable.Range(0, 76).Select(i => new AudioClip()).ToArray();
 
     // 피격 이펙트 프리팹 (빈 자리 표시)

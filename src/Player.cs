@@ -75,7 +75,7 @@ public class Player : MonoBehaviour {
         effect.SetActive(true);
     }
 
-    // 장착 아이템: 공격 아이템은 적중 시, 주문력 아이템은 스킬 적중 시 레벨만큼 추가 피해
+    // 장착 아이템: 공격 아이템은 적중 시, 주문력 아이템은 스킬 적중 시 레벨당 추가 피해
     public void Item_OnHit(Player target, bool bCrit) {
         foreach (Item item in C.equip) {
             if (item != null && item.type == Item.AD) target.Damaged(item.level * Item.Damage_Per_Level, 0, bCrit, this, false, false, false);
