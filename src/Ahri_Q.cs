@@ -65,7 +65,7 @@ public class Ahri_Q : Bullet {
 
     int CheckDamage(Player enemy) {
         int dmg = p.base_skillDamage[skillNum];
-        if (enemy.bCharmed) dmg = (int)((float)dmg * 1.2f);
+        if (enemy.bCharmed) dmg = (int)(dmg * 1.2f);
         return dmg;
     }
 }

@@ -31,7 +31,7 @@ public class Ahri_R : Bullet {
 
     int CheckDamage(Player enemy) {
         int dmg = p.base_skillDamage[skillNum];
-        if (enemy.bCharmed) dmg = (int)((float)dmg * 1.2f);
+        if (enemy.bCharmed) dmg = (int)(dmg * 1.2f);
         return dmg;
     }
 }

@@ -15,7 +15,7 @@ public class Ahri_W : Bullet {
             else transform.position = Vector3.MoveTowards(transform.position, target.transform.position, Time.deltaTime * speed);
         }
         else {
-            transform.position = new Vector3(p.transform.position.x - 2f + ((float)num * 2f), p.transform.position.y, -1f);
+            transform.position = new Vector3(p.transform.position.x - 2f + num * 2f, p.transform.position.y, -1f);
         }
     }
 
@@ -43,8 +43,8 @@ public class Ahri_W : Bullet {
 
     int CheckDamage(Player enemy) {
         int dmg = p.base_skillDamage[skillNum];
-        if (enemy.bCharmed) dmg = (int)((float)dmg * 1.2f);
-        if (enemy.fFoxfire_hit_cooltime > 0f) dmg = (int)((float)dmg * 0.3f);
+        if (enemy.bCharmed) dmg = (int)(dmg * 1.2f);
+        if (enemy.fFoxfire_hit_cooltime > 0f) dmg = (int)(dmg * 0.3f);
         return dmg;
     }
 }

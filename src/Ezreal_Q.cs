@@ -28,7 +28,7 @@ public class Ezreal_Q : Bullet {
 				p.AP_Item_Passive(hit);
 			}
             p.GetComponent<Ezreal>().Passive();
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
         }
 	}
 }

@@ -47,7 +47,7 @@ public class Kennen_R : MonoBehaviour {
 				}
 				else {
 					SoundManager.PlaySound(Global.SFX, 27);
-					int dmg = p.base_skillDamage[3] + (int)((float)p.base_skillDamage[3] * 0.1f * (float)e.nKennen_UltimateStack);
+					int dmg = p.base_skillDamage[3] + (int)(p.base_skillDamage[3] * 0.1f * e.nKennen_UltimateStack);
 					e.Damaged(dmg, Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
 					e.nKennen_UltimateStack++;
 					p.AP_Item_Passive(e);
@@ -62,7 +62,7 @@ public class Kennen_R : MonoBehaviour {
 				}
 				else {
 					SoundManager.PlaySound(Global.SFX, 27);
-					int dmg = p.base_skillDamage[3] + (int)((float)p.base_skillDamage[3] * 0.1f * (float)e_clone.nKennen_UltimateStack);
+					int dmg = p.base_skillDamage[3] + (int)(p.base_skillDamage[3] * 0.1f * e_clone.nKennen_UltimateStack);
 					e_clone.Damaged(dmg, Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
 					e_clone.nKennen_UltimateStack++;
 					p.AP_Item_Passive(e_clone);
@@ -72,7 +72,7 @@ public class Kennen_R : MonoBehaviour {
             }
             if (c != null) {
 				SoundManager.PlaySound(Global.SFX, 27);
-				int dmg = p.base_skillDamage[3] + (int)((float)p.base_skillDamage[3] * 0.1f * (float)c.nKennen_UltimateStack);
+				int dmg = p.base_skillDamage[3] + (int)(p.base_skillDamage[3] * 0.1f * c.nKennen_UltimateStack);
                 c.Damaged(dmg, Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
 				c.nKennen_UltimateStack++;
 				p.AP_Item_Passive(c);
