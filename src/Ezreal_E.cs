@@ -34,10 +34,10 @@ public class Ezreal_E : Bullet {
 				SoundManager.PlaySound(Global.SFX, 11);
 				hit.Damaged(CalculateDamage(p.base_skillDamage[2]), Global.Skill_Data[p.C.index][skillNum].AttackType, bCrit, p, true, false, false);
 				hit.HitEffect(ObjectPool.Pool(hit.Ezreal_Q_Hit_Pool, Global.Ezreal_Q_Hit, false), hit.transform.position);
-				if(hit.b_Ez_W_Hit > 0f) {
+				if(hit.f_Ez_W_Hit > 0f) {
 					SoundManager.PlaySound(Global.SFX, 14);
 					hit.Damaged(CalculateDamage(p.base_skillDamage[1]), Global.Skill_Data[p.C.index][1].AttackType, false, p, false, false, false);
-					hit.b_Ez_W_Hit = 0f;
+					hit.f_Ez_W_Hit = 0f;
 					hit.Ez_W_Effect.SetActive(false);
 					hit.HitEffect(ObjectPool.Pool(hit.Ezreal_W_Hit_Pool, Global.Ezreal_W_Hit, false), hit.transform.position);
 					hit.Ez_W_Hit_Effect.SetActive(true);

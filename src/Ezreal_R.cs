@@ -28,10 +28,10 @@ public class Ezreal_R : Bullet {
 					SoundManager.PlaySound(Global.SFX, 17);
 					hit.Damaged(p.base_skillDamage[3], Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
 					hit.HitEffect(ObjectPool.Pool(hit.Ezreal_R_Hit_Pool, Global.Ezreal_R_Hit, false), hit.transform.position);
-					if (hit.b_Ez_W_Hit > 0f) {
+					if (hit.f_Ez_W_Hit > 0f) {
 						SoundManager.PlaySound(Global.SFX, 14);
 						hit.Damaged(p.base_skillDamage[1], Global.Skill_Data[p.C.index][1].AttackType, false, p, false, false, false);
-						hit.b_Ez_W_Hit = 0f;
+						hit.f_Ez_W_Hit = 0f;
 						hit.Ez_W_Effect.SetActive(false);
 						hit.HitEffect(ObjectPool.Pool(hit.Ezreal_W_Hit_Pool, Global.Ezreal_W_Hit, false), hit.transform.position);
 						hit.Ez_W_Hit_Effect.SetActive(true);

@@ -23,7 +23,7 @@ public class Player : MonoBehaviour {
     public float fStun_Time;
 
     public float fFoxfire_hit_cooltime;
-    public float b_Ez_W_Hit;
+    public float f_Ez_W_Hit;
     public GameObject Ez_W_Effect, Ez_W_Hit_Effect;
     public int nKennen_UltimateStack;
     public int nStorm_Mark;
@@ -40,9 +40,9 @@ public class Player : MonoBehaviour {
         if (fCharm_Time > 0f && (fCharm_Time -= Time.deltaTime) <= 0f) bCharmed = false;
         if (fStun_Time > 0f && (fStun_Time -= Time.deltaTime) <= 0f) bStunned = false;
         if (fFoxfire_hit_cooltime > 0f) fFoxfire_hit_cooltime -= Time.deltaTime;
-        if (b_Ez_W_Hit > 0f) b_Ez_W_Hit -= Time.deltaTime;
+        if (f_Ez_W_Hit > 0f) f_Ez_W_Hit -= Time.deltaTime;
         if (f_Leblanc_Q_Time > 0f) f_Leblanc_Q_Time -= Time.deltaTime;
-        Ez_W_Effect.SetActive(b_Ez_W_Hit > 0f);
+        Ez_W_Effect.SetActive(f_Ez_W_Hit > 0f);
         Lelanc_Q_Effect.SetActive(f_Leblanc_Q_Time > 0f);
     }
 
@@ -60,7 +60,7 @@ public class Player : MonoBehaviour {
     }
 
     public void Ez_W_Hit() {
-        b_Ez_W_Hit = Ez_W_Time;
+        f_Ez_W_Hit = Ez_W_Time;
         Ez_W_Effect.SetActive(true);
     }
 

@@ -123,7 +123,7 @@ public class SkillTests {
         Fire(Scene.Shot<Ezreal_Q>(ezreal, kennen, 0));
         Engine.Play(1f);
         Assert.Equal(1000 - 50 - 40, kennen.nHealth);
-        Assert.Equal(0f, kennen.b_Ez_W_Hit);
+        Assert.Equal(0f, kennen.f_Ez_W_Hit);
         Assert.False(kennen.Ez_W_Effect.activeSelf);
         Assert.True(kennen.Ez_W_Hit_Effect.activeSelf);
     }
@@ -133,7 +133,7 @@ public class SkillTests {
         Ezreal_W w = Fire(Scene.Shot<Ezreal_W>(ezreal, kennen, 1));
         Engine.Play(1f);
         Assert.False(w.gameObject.activeSelf);
-        Assert.True(kennen.b_Ez_W_Hit > 0f);
+        Assert.True(kennen.f_Ez_W_Hit > 0f);
         Assert.True(kennen.Ez_W_Effect.activeSelf);
         Engine.Play(4f);
         Assert.False(kennen.Ez_W_Effect.activeSelf);
