@@ -26,7 +26,7 @@ public static class Scene {
         p.Shield_Banshee = Effect("Shield_Banshee");
         p.Ez_W_Effect = Effect("Ez_W_Effect");
         p.Ez_W_Hit_Effect = Effect("Ez_W_Hit_Effect");
-        p.Lelanc_Q_Effect = Effect("Lelanc_Q_Effect");
+        p.Leblanc_Q_Effect = Effect("Leblanc_Q_Effect");
         if (p is Ahri ahri) ahri.Ball = new GameObject("Ball");
         return p;
     }

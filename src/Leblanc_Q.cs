@@ -26,11 +26,11 @@ public class Leblanc_Q : Bullet {
 				if (hit.f_Leblanc_Q_Time > 0f) {
 					if (hit.isCopySkill) {
 						hit.Damaged(CalculateDamage(p.second_skillDamage[3]), Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
-						hit.HitEffect(ObjectPool.Pool(hit.Leblanc_Q_Hit_R_Pool, Global.Leblanc_Q_Hit_R, false), hit.Lelanc_Q_Effect.transform.position);
+						hit.HitEffect(ObjectPool.Pool(hit.Leblanc_Q_Hit_R_Pool, Global.Leblanc_Q_Hit_R, false), hit.Leblanc_Q_Effect.transform.position);
 					}
 					else {
 						hit.Damaged(CalculateDamage(p.second_skillDamage[0]), Global.Skill_Data[p.C.index][skillNum].AttackType, false, p, false, false, false);
-						hit.HitEffect(ObjectPool.Pool(hit.Leblanc_Q_Hit_Pool, Global.Leblanc_Q_Hit, false), hit.Lelanc_Q_Effect.transform.position);
+						hit.HitEffect(ObjectPool.Pool(hit.Leblanc_Q_Hit_Pool, Global.Leblanc_Q_Hit, false), hit.Leblanc_Q_Effect.transform.position);
 					}
 					hit.f_Leblanc_Q_Time = 0f;
 					if (bCopy) hit.LeblancSigil(3.5f, bCopy);

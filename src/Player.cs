@@ -29,7 +29,7 @@ public class Player : MonoBehaviour {
     public int nStorm_Mark;
     public float f_Leblanc_Q_Time;
     public bool isCopySkill;
-    public GameObject Lelanc_Q_Effect;
+    public GameObject Leblanc_Q_Effect;
 
     public List<GameObject> Ahri_E_Hit_Pool = new List<GameObject>(), Ahri_Q_Hit_Pool = new List<GameObject>(), Ahri_W_Hit_Pool = new List<GameObject>();
     public List<GameObject> Ezreal_Q_Hit_Pool = new List<GameObject>(), Ezreal_W_Hit_Pool = new List<GameObject>(), Ezreal_R_Hit_Pool = new List<GameObject>();
@@ -43,7 +43,7 @@ public class Player : MonoBehaviour {
         if (f_Ez_W_Hit > 0f) f_Ez_W_Hit -= Time.deltaTime;
         if (f_Leblanc_Q_Time > 0f) f_Leblanc_Q_Time -= Time.deltaTime;
         Ez_W_Effect.SetActive(f_Ez_W_Hit > 0f);
-        Lelanc_Q_Effect.SetActive(f_Leblanc_Q_Time > 0f);
+        Leblanc_Q_Effect.SetActive(f_Leblanc_Q_Time > 0f);
     }
 
     public void Damaged(int dmg, int attackType, bool bCrit, Player attacker, bool bFlag0, bool bFlag1, bool bFlag2) {
@@ -67,7 +67,7 @@ public class Player : MonoBehaviour {
     public void LeblancSigil(float time, bool bCopy) {
         f_Leblanc_Q_Time = time;
         isCopySkill = bCopy;
-        Lelanc_Q_Effect.SetActive(true);
+        Leblanc_Q_Effect.SetActive(true);
     }
 
     public void HitEffect(GameObject effect, Vector3 position) {

@@ -229,7 +229,7 @@ public class SkillTests {
             Fire(Scene.Shot<Leblanc_Q>(leblanc, kennen, 0)).bCopy = i >= 2;
             Engine.Play(0.5f);
             Assert.Equal(health[i], kennen.nHealth);
-            Assert.Equal(i != 1, kennen.f_Leblanc_Q_Time > 0f && kennen.Lelanc_Q_Effect.activeSelf);
+            Assert.Equal(i != 1, kennen.f_Leblanc_Q_Time > 0f && kennen.Leblanc_Q_Effect.activeSelf);
         }
         Assert.True(kennen.isCopySkill);
     }
